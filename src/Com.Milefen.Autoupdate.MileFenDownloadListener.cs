@@ -21,4 +21,111 @@ namespace Com.Milefen.Autoupdate {
 
 	}
 
+	[global::Android.Runtime.Register ("com/milefen/autoupdate/MileFenDownloadListener", DoNotGenerateAcw=true)]
+	internal class MileFenDownloadListenerInvoker : global::Java.Lang.Object, MileFenDownloadListener {
+
+		internal static new IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/milefen/autoupdate/MileFenDownloadListener", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (MileFenDownloadListenerInvoker); }
+		}
+
+		public MileFenDownloadListenerInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer)
+		{
+		}
+
+		static Delegate cb_onDownloadEnd_ILjava_lang_String_;
+#pragma warning disable 0169
+		static Delegate GetOnDownloadEnd_ILjava_lang_String_Handler ()
+		{
+			if (cb_onDownloadEnd_ILjava_lang_String_ == null)
+				cb_onDownloadEnd_ILjava_lang_String_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, int, IntPtr>) n_OnDownloadEnd_ILjava_lang_String_);
+			return cb_onDownloadEnd_ILjava_lang_String_;
+		}
+
+		static void n_OnDownloadEnd_ILjava_lang_String_ (IntPtr jnienv, IntPtr native__this, int p0, IntPtr native_p1)
+		{
+			global::Com.Milefen.Autoupdate.MileFenDownloadListener __this = global::Java.Lang.Object.GetObject<global::Com.Milefen.Autoupdate.MileFenDownloadListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
+			__this.OnDownloadEnd (p0, p1);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_onDownloadEnd_ILjava_lang_String_;
+		public unsafe void OnDownloadEnd (int p0, string p1)
+		{
+			if (id_onDownloadEnd_ILjava_lang_String_ == IntPtr.Zero)
+				id_onDownloadEnd_ILjava_lang_String_ = JNIEnv.GetMethodID (class_ref, "onDownloadEnd", "(ILjava/lang/String;)V");
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (native_p1);
+				JNIEnv.CallVoidMethod (Handle, id_onDownloadEnd_ILjava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		static Delegate cb_onDownloadStart;
+#pragma warning disable 0169
+		static Delegate GetOnDownloadStartHandler ()
+		{
+			if (cb_onDownloadStart == null)
+				cb_onDownloadStart = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr>) n_OnDownloadStart);
+			return cb_onDownloadStart;
+		}
+
+		static void n_OnDownloadStart (IntPtr jnienv, IntPtr native__this)
+		{
+			global::Com.Milefen.Autoupdate.MileFenDownloadListener __this = global::Java.Lang.Object.GetObject<global::Com.Milefen.Autoupdate.MileFenDownloadListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			__this.OnDownloadStart ();
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_onDownloadStart;
+		public unsafe void OnDownloadStart ()
+		{
+			if (id_onDownloadStart == IntPtr.Zero)
+				id_onDownloadStart = JNIEnv.GetMethodID (class_ref, "onDownloadStart", "()V");
+			JNIEnv.CallVoidMethod (Handle, id_onDownloadStart);
+		}
+
+		static Delegate cb_onDownloadUpdate_I;
+#pragma warning disable 0169
+		static Delegate GetOnDownloadUpdate_IHandler ()
+		{
+			if (cb_onDownloadUpdate_I == null)
+				cb_onDownloadUpdate_I = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, int>) n_OnDownloadUpdate_I);
+			return cb_onDownloadUpdate_I;
+		}
+
+		static void n_OnDownloadUpdate_I (IntPtr jnienv, IntPtr native__this, int p0)
+		{
+			global::Com.Milefen.Autoupdate.MileFenDownloadListener __this = global::Java.Lang.Object.GetObject<global::Com.Milefen.Autoupdate.MileFenDownloadListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			__this.OnDownloadUpdate (p0);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_onDownloadUpdate_I;
+		public unsafe void OnDownloadUpdate (int p0)
+		{
+			if (id_onDownloadUpdate_I == IntPtr.Zero)
+				id_onDownloadUpdate_I = JNIEnv.GetMethodID (class_ref, "onDownloadUpdate", "(I)V");
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+			JNIEnv.CallVoidMethod (Handle, id_onDownloadUpdate_I, __args);
+		}
+
+	}
+
 }

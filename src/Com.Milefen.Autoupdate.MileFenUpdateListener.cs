@@ -13,4 +13,56 @@ namespace Com.Milefen.Autoupdate {
 
 	}
 
+	[global::Android.Runtime.Register ("com/milefen/autoupdate/MileFenUpdateListener", DoNotGenerateAcw=true)]
+	internal class MileFenUpdateListenerInvoker : global::Java.Lang.Object, MileFenUpdateListener {
+
+		internal static new IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/milefen/autoupdate/MileFenUpdateListener", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (MileFenUpdateListenerInvoker); }
+		}
+
+		public MileFenUpdateListenerInvoker (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer)
+		{
+		}
+
+		static Delegate cb_onResult_ILcom_milefen_autoupdate_UpdateInfo_;
+#pragma warning disable 0169
+		static Delegate GetOnResult_ILcom_milefen_autoupdate_UpdateInfo_Handler ()
+		{
+			if (cb_onResult_ILcom_milefen_autoupdate_UpdateInfo_ == null)
+				cb_onResult_ILcom_milefen_autoupdate_UpdateInfo_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, int, IntPtr>) n_OnResult_ILcom_milefen_autoupdate_UpdateInfo_);
+			return cb_onResult_ILcom_milefen_autoupdate_UpdateInfo_;
+		}
+
+		static void n_OnResult_ILcom_milefen_autoupdate_UpdateInfo_ (IntPtr jnienv, IntPtr native__this, int p0, IntPtr native_p1)
+		{
+			global::Com.Milefen.Autoupdate.MileFenUpdateListener __this = global::Java.Lang.Object.GetObject<global::Com.Milefen.Autoupdate.MileFenUpdateListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Com.Milefen.Autoupdate.UpdateInfo p1 = global::Java.Lang.Object.GetObject<global::Com.Milefen.Autoupdate.UpdateInfo> (native_p1, JniHandleOwnership.DoNotTransfer);
+			__this.OnResult (p0, p1);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_onResult_ILcom_milefen_autoupdate_UpdateInfo_;
+		public unsafe void OnResult (int p0, global::Com.Milefen.Autoupdate.UpdateInfo p1)
+		{
+			if (id_onResult_ILcom_milefen_autoupdate_UpdateInfo_ == IntPtr.Zero)
+				id_onResult_ILcom_milefen_autoupdate_UpdateInfo_ = JNIEnv.GetMethodID (class_ref, "onResult", "(ILcom/milefen/autoupdate/UpdateInfo;)V");
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (p0);
+			__args [1] = new JValue (p1);
+			JNIEnv.CallVoidMethod (Handle, id_onResult_ILcom_milefen_autoupdate_UpdateInfo_, __args);
+		}
+
+	}
+
 }
