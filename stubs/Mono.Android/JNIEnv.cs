@@ -30,9 +30,7 @@ namespace Android.Runtime {
 			if (throwable == IntPtr.Zero)
 				return result;
 			((delegate* unmanaged<IntPtr, void>) Function (env, ExceptionClearSlot)) (env);
-			IntPtr kls = GetObjectClass (throwable);
-			string text = GetString (CallObjectMethod (throwable, GetMethodID (kls, "toString", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
-			DeleteLocalRef (kls);
+			string text = Java.Lang.Object.JavaToString (throwable);
 			DeleteLocalRef (throwable);
 			throw new InvalidOperationException (text);
 		}

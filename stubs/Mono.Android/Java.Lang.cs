@@ -30,6 +30,18 @@ namespace Java.Lang {
 
 		public IntPtr Handle => handle;
 
+		public override string ToString () => JavaToString (handle);
+
+		static IntPtr id_toString;
+
+		// Java's toString of an object.
+		internal static string JavaToString (IntPtr handle)
+		{
+			if (id_toString == IntPtr.Zero)
+				id_toString = JNIEnv.GetMethodID (JNIEnv.FindClass ("java/lang/Object", ref class_handle), "toString", "()Ljava/lang/String;");
+			return JNIEnv.GetString (JNIEnv.CallObjectMethod (handle, id_toString), JniHandleOwnership.TransferLocalRef);
+		}
+
 		protected virtual IntPtr ThresholdClass => JNIEnv.FindClass ("java/lang/Object", ref class_handle);
 
 		protected virtual Type ThresholdType => typeof (Object);
