@@ -1,5 +1,4 @@
 using System;
-using Com.Milefen.Autoupdate;
 
 namespace Com.Milefen.Autoupdate
 {
